@@ -60,7 +60,7 @@ public class MainUI : MonoBehaviour {
 	private void loadScene(string name) {
 
 		loadCamera.SetActive(true);
-		LoadScene.loadlevel(name);
+		LoadScene.LoadLevel(name);
 	}
 
 	/// <summary>

@@ -64,4 +64,30 @@ namespace Animal_puzzle
 		Rhino,
 		Zebra,            
 	}
+	/// <summary>
+	/// The current choice, kept across scenes.
+	/// </summary>
+	public class now_Level
+	{
+		public static Level m_level;
+	}
+
+	public class now_Difficult
+	{
+		public static Difficult m_difficult;
+	}
+
+	public class now_Animal
+	{
+		public static Farm f_animal;
+		public static Ocean o_animal;
+		public static Wild m_animal;
+
+		public static void ReSet()
+		{
+			f_animal = Farm.empty;
+			o_animal = Ocean.empty;
+			m_animal = Wild.empty;
+		}
+	}
 }
