@@ -70,7 +70,8 @@ public class GameTests
 	[Fact]
 	public void ExitDialogOpensClosesAndQuits()
 	{
-		Run("key Escape", "click 400 300");
+		Input.keyDown = KeyCode.Escape;
+		Run("click 400 300");
 		Assert.True(On("ExitUI") && On("Mask"));
 		Assert.Equal("Menu", Host.scene);
 		Run("press MenuUI ExitYesOrNo false");
@@ -226,14 +227,6 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ClickWithEscapeDownDoesNothing()
-	{
-		Input.keyDown = KeyCode.Escape;
-		Run("click 400 300");
-		Assert.Equal("Menu", Host.scene);
-	}
-
-	[Fact]
 	public void UnknownChoicesFallBack()
 	{
 		Load("Main", Level.Farm);
@@ -247,9 +240,9 @@ public class GameTests
 		Run("press MainUI Btn_down Nobody");
 		Assert.Equal((Farm.Cat, Ocean.Crab, Wild.Ape), (now_Animal.f_animal, now_Animal.o_animal, now_Animal.m_animal));
 
-		now_Difficult.m_difficult = Difficult.Normal;
+		now_Difficult.m_difficult = Difficult.Easy;
 		Run("press MainUI Difficult_Btn_Down Hard");
-		Assert.Equal(Difficult.Normal, now_Difficult.m_difficult);
+		Assert.Equal(Difficult.Easy, now_Difficult.m_difficult);
 		Assert.Equal("MainGame", Host.scene);
 	}
 }
