@@ -27,7 +27,7 @@ public static class Host
 			{
 				known = Command(line);
 			}
-			catch (FormatException)
+			catch (Exception e) when (e is FormatException || e is ArgumentException)
 			{
 				known = false;
 			}
