@@ -79,6 +79,7 @@ public static class Host
 			foreach (GameObject o in SceneManager.objects.ToArray())
 				if (o.activeSelf)
 					o.SendMessage(message);
+		Input.keyDownBefore = Input.keyDown;
 		Input.keyDown = KeyCode.None;
 		Input.mouseButton0Down = false;
 		string next = SceneManager.EndFrame();

@@ -44,9 +44,7 @@ public class MainUI : MonoBehaviour {
 	
 	void Update () {
 
-		// GetKey fires on every frame the key is held, so this can request the menu load several
-		// times.
-		if (Input.GetKey(KeyCode.Escape)) {
+		if (Input.GetKeyDown(KeyCode.Escape)) {
 			loadScene("Menu");
 		}
 

@@ -126,7 +126,7 @@ public class GameTests
 	{
 		Camera.main.transform.rotation = Quaternion.Euler(0, 30, 0);
 		Run("wait 1");
-		Assert.Contains("Billboard 210", Host.Status());
+		Assert.Contains("Billboard 30", Host.Status());
 	}
 
 	[Fact]

@@ -17,10 +17,12 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static KeyCode keyDown;
+		public static KeyCode keyDownBefore;
 		public static bool mouseButton0Down;
 		public static Vector3 mousePosition;
 
 		public static bool GetKey(KeyCode key) => key != KeyCode.None && key == keyDown;
+		public static bool GetKeyDown(KeyCode key) => GetKey(key) && key != keyDownBefore;
 		public static bool GetMouseButton(int button) => button == 0 && mouseButton0Down;
 	}
 
