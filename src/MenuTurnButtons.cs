@@ -78,8 +78,8 @@ public class MenuTurnButtons : MonoBehaviour {
 	}
 	private void disableBtns(bool disable){
 		for (int i = 0; i < btns.Length; i++) {
-			btns[i].enabled = (disable?false:true);
+			btns[i].enabled = !disable;
 		}
-		isDisable = (disable?true:false);
+		isDisable = disable;
 	}
 }
