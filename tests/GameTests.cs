@@ -1,4 +1,4 @@
-// The jobs of the Menu and Main scenes, run through the start's host as a user's commands are,
+// What the Menu and Main scenes do, run through the start's host as a user's commands are,
 // then the rules they rest on.
 using System;
 using System.IO;

@@ -26,7 +26,6 @@ namespace UnityEngine
 		}
 
 		public static Vector3 up => new Vector3(0, 1, 0);
-		public static Vector3 back => new Vector3(0, 0, -1);
 		public static Vector3 forward => new Vector3(0, 0, 1);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => (N.Vector3)a + (N.Vector3)b;
 		public static Vector3 operator -(Vector3 a, Vector3 b) => (N.Vector3)a - (N.Vector3)b;
